@@ -154,8 +154,7 @@ namespace AlleLio.LexClient
 		public long InvoicedUntil;
 		/// <summary>
 		/// InvoicedUntil is read as DateTime ticks. For example, 0 prints as 01.01.0001 in a German
-		/// culture. A value outside the DateTime tick range throws ArgumentOutOfRangeException. The
-		/// "InvoicedUntil" label has no colon, unlike the other labels.
+		/// culture. A value outside the DateTime tick range throws ArgumentOutOfRangeException.
 		/// </summary>
 		public override string ToString()
 		{
@@ -165,7 +164,7 @@ namespace AlleLio.LexClient
 				+ "\nFreeUsed:" + FreeSignaturesUsed.ToString()
 				+ "\nNewsString:" + News
 				+ "\nInvoiced:" + Invoiced.ToString()
-				+ "\nInvoicedUntil" + new DateTime(InvoicedUntil).ToShortDateString()
+				+ "\nInvoicedUntil:" + new DateTime(InvoicedUntil).ToShortDateString()
 				+ "\n";
 		}
 	}
